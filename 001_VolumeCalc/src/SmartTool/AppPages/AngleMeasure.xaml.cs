@@ -1,6 +1,5 @@
 using SkiaSharp.Views.Forms;
-using SmartTool.Helpers;
-using SmartTool.Models;
+using SmartTool.Helper;
 using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;

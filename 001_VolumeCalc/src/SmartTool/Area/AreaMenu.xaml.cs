@@ -123,7 +123,7 @@ namespace SmartTool.Area {
         }
 
         private async void CardCtlCircleSector_ClickEvent(object sender, EventArgs e) {
-            await Navigation.PushAsync(new CircleSector {
+            await Navigation.PushAsync(new CircleSegment {
                 Title = "Circle Sector",
                 BackgroundColor = Color.White
             });

@@ -7,19 +7,16 @@ namespace SmartTool.Controls
     public partial class CardCtl : ContentView
     {
         public int ID { set; get; }
-        public string Image { set; get; }
+        string image;
+        public string Image { set { image = value; Icon.Source = value; } get { return image; } }
         public string Description { set; get; }
 
-        public  string TitleText { set; get; }
+        public  string TitleText { set { Title.Text = value; } get { return Title.Text; } }
 
         public event EventHandler ClickEvent;
         public CardCtl()
         {
             InitializeComponent();
-            if (!string.IsNullOrEmpty(Image))
-                Icon.Source = Image;
-
-            Title.Text = TitleText;
         }
 
         protected override void OnBindingContextChanged()

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace SmartTool
+{
+    public partial class App : Application
+    {
+        public App()
+        {
+            InitializeComponent();
+
+            MainPage = new NavigationPage(new MainPage());
+        }
+    }
+}

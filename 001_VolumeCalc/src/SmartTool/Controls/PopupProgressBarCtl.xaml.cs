@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace SmartTool.Controls
+{
+    public partial class PopupProgressBarCtl : ContentView
+    {
+        public PopupProgressBarCtl()
+        {
+            InitializeComponent();
+        }
+    }
+}
