@@ -126,12 +126,6 @@ namespace SmartTool.Volume
             await Navigation.PushAsync(new VolumeCalc.AppPages.SphereSlice { Title = "Spherical slice", BackgroundColor = Color.White });
         }
 
-//Spher Secrot
-        private async void CardCtlSphereSector_ClickEvent(object sender, EventArgs e)
-        {
-            await Navigation.PushAsync(new VolumeCalc.AppPages.SphereSector { Title = "Spherical Sector", BackgroundColor = Color.White });
-        }
-
 //Ellipsoid
         private async void CardCtlEllipsoid_ClickEvent(object sender, EventArgs e)
         {
@@ -139,12 +133,6 @@ namespace SmartTool.Volume
         }
 
         
-        //Other Apps
-        private async void btnOther_Clicked(object sender, EventArgs e)
-        {
-            await Navigation.PushAsync(new VolumeCalc.AppPages.OtherApps { Title = "Other Apps", BackgroundColor = Color.White });
-        }
-
 //FrustumPyramid
         private async void CardCtlfrustumpyramid_ClickEvent(object sender, EventArgs e)
         {

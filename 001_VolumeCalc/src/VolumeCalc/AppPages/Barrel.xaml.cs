@@ -77,11 +77,11 @@ namespace VolumeCalc.AppPages
                 }
 
 
-                // V=    π.h (2d^2 + D^2)/12
+                // V=    π.h (2r2^2 + r1^2)/3
                 double result = (System.Math.PI * heightValues * 
-                    ((2 * widthValue * widthValue) + (baseValue * baseValue))) / 12;
+                    ((2 * widthValue * widthValue) + (baseValue * baseValue))) / 3;
 
-                // Example: r1=2, r2=3, h=12 gives π·12·(2·9+4)/12 = 22π, shown as 69.115 (at most
+                // Example: r1=2, r2=3, h=12 gives π·12·(2·9+4)/3 = 88π, shown as 276.46 (at most
                 // three decimals, trailing zeros dropped).
                 lblResult.Text = result.ToString("0.###");
             }

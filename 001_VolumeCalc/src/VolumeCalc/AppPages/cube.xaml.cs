@@ -56,17 +56,17 @@ namespace VolumeCalc.AppPages
 
                 // start exercise
                 double dResult = dLength * dWidth * dHeight;
-                // Format "0,###" groups thousands and rounds to a whole number, so 1234.6 shows as
-                // "1,235" and 0.4 shows as "0".
-                lblResult.Text = dResult.ToString("0,###");
+                // Format "0.###" keeps at most three decimals and drops trailing zeros, so 1234.6
+                // shows as "1234.6" and 0.125 shows as "0.125".
+                lblResult.Text = dResult.ToString("0.###");
 
                 // surface
                 double dArea = 2 * (dLength * dWidth + dHeight * dLength + dHeight * dWidth);
-                lblArea.Text = dArea.ToString("0,###");
+                lblArea.Text = dArea.ToString("0.###");
 
                 // diagonal
                 double dDia = Math.Sqrt(dLength * dLength + dHeight * dHeight + dWidth * dWidth);
-                lbldia.Text = dDia.ToString("0,###");
+                lbldia.Text = dDia.ToString("0.###");
             } catch (Exception) {
                 overlayMessage.ShowMessage("Error! please try again.", false, true);
             }
