@@ -133,5 +133,35 @@ namespace SmartTool.Tests
             App.Do("tap Feedback");
             Assert.Contains("mail: to feedback@toolbox.example; subject ToolBox feedback/Suggestion; body Type your feedback/Suggesstion here.", Output);
         }
+        [Fact]
+        public void BubbleLevelerStopsAtNinety()
+        {
+            App.Do("tap Bubble Leveler");
+            App.Do("tilt 2 -2 0");
+            Assert.Equal("90", App.Text("lblX"));
+            Assert.Equal("-90", App.Text("lblY"));
+        }
+
+        [Fact]
+        public void AgeCalculatorRulesOnDates()
+        {
+            App.Do("tap Age Calculator");
+            App.Do("type entryStartDate 5/3/2021");
+            Assert.Equal("05/03/2021", App.Text("entryStartDate"));
+
+            App.Do("type entryEndDate 04/03/2021");
+            Assert.Contains("Label lblMessage: DOB/anniversary date can not greater than today date.", App.Do("tap Show"));
+            Assert.DoesNotContain("lblMessage", App.Do("tap OK"));
+        }
+
+        [Fact]
+        public void GstFromPriceIncludingGst()
+        {
+            App.Do("tap GST/Tax Calculator");
+            App.Do("tap img12");
+            App.Do("type txtPriceIncGST 112");
+            Assert.Equal(new[] { "12.00", "100.00", "6.00" }, new[] { App.Text("txtGSTPercentage"),
+                App.Text("txtPriceExecGST"), App.Text("lblGSTInidaStateVal").Trim() });
+        }
     }
 }

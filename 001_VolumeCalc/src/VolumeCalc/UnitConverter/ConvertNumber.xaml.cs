@@ -90,14 +90,11 @@ namespace VolumeCalc.UnitConverter
 
 		void Convert()
         {
-            double value = 0;
-
             // Empty or unparsable text leaves the list showing its previous items.
-            if (double.TryParse(txtValue.Text.Trim(), out value))
+            var unit = (picker.SelectedItem as UnitData);
+            var result = baseList.GetValueList(txtValue.Text.Trim(), unit);
+            if (result != null)
             {
-                var unit = (picker.SelectedItem as UnitData);
-                var result = baseList.GetValueList(value.ToString(), unit);
-
                 listview.ItemsSource = result;
             }
         }
