@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 namespace SmartTool.Tests
@@ -38,10 +37,7 @@ namespace SmartTool.Tests
             Fill(inputs);
             App.Do("tap btnCalc");
 
-            var actual = string.Join(";", expected.Split(';')
-                .Select(pair => pair.Split('=')[0])
-                .Select(name => name + "=" + App.Text(name)));
-            Assert.Equal(expected, actual);
+            Assert.Equal(expected, Read(expected));
         }
 
         [Fact]
@@ -69,16 +65,6 @@ namespace SmartTool.Tests
             App.Do("tap Area");
             foreach (var title in card.Split('/'))
                 App.Do("tap " + title);
-        }
-
-        private void Fill(string inputs)
-        {
-            foreach (var pair in inputs.Split(';'))
-            {
-                var name = pair.Split('=')[0];
-                var value = pair.Substring(name.Length + 1);
-                App.Do((name.StartsWith("txt") ? "type " : "set ") + name + " " + value);
-            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using SmartTool.Host;
 using Xunit;
 
@@ -25,6 +26,21 @@ namespace SmartTool.Tests
 
         /// <summary>What the app wrote as the phone's alerts, launcher and mail.</summary>
         protected string Output => output.ToString();
+
+        /// <summary>Types each "txtName=text" pair into its Entry and sets any other "name=value" pair.</summary>
+        protected void Fill(string inputs)
+        {
+            foreach (var pair in inputs.Split(';'))
+            {
+                var name = pair.Split('=')[0];
+                var value = pair.Substring(name.Length + 1);
+                App.Do((name.StartsWith("txt") ? "type " : "set ") + name + " " + value);
+            }
+        }
+
+        /// <summary>The "name=text" pairs of the views named in expected, written as expected is.</summary>
+        protected string Read(string expected) =>
+            string.Join(";", expected.Split(';').Select(pair => pair.Split('=')[0]).Select(name => name + "=" + App.Text(name)));
 
         public void Dispose() => Console.SetOut(console);
     }

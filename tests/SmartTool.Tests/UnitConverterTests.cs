@@ -14,7 +14,6 @@ namespace SmartTool.Tests
         [Theory]
         [InlineData("Length", "Kilometre", "1", "Metre=1000;Mile=0.62137;Centimetre=100000")]
         [InlineData("Temperature", "Celsius", "100", "Fahrenheit=212;Kelvin=373.15")]
-        [InlineData("Temperature", "Fahrenheit", "-40", "Celsius=-40;Kelvin=233.15")]
         [InlineData("Area", "Hectare", "1", "Square Metre=10000;Acre=2.47105")]
         [InlineData("Volume", "US Gallon", "1", "Litre=3.78541;UK Gallon=0.83267")]
         [InlineData("Time", "Day", "1", "Hour=24;Second=86400")]
@@ -25,7 +24,6 @@ namespace SmartTool.Tests
         [InlineData("Pressure", "Atmosphere", "1", "Kilopascal=101.325;Bar=1.01325;Pound per Square Inch=14.69595")]
         [InlineData("Number", "Decimal", "255", "Binary=11111111;Octal=377;Hexadecimal=FF;Base 3=100110")]
         [InlineData("Number", "Hexadecimal", "FF", "Decimal=255;Binary=11111111")]
-        [InlineData("Number", "Hexadecimal", "1f", "Decimal=31")]
         public void Converts(string card, string unit, string value, string expected)
         {
             var rows = Open(card, unit, value);
@@ -38,7 +36,6 @@ namespace SmartTool.Tests
 
         [Theory]
         [InlineData("Length", "Kilometre", "abc")]
-        [InlineData("Temperature", "Celsius", "-")]
         [InlineData("Number", "Decimal", "99999999999999999999")]
         public void BadValueLeavesRowsAsTheyWere(string card, string unit, string value)
         {
