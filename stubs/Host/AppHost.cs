@@ -220,8 +220,15 @@ namespace SmartTool.Host
                 shown?.SendDisappearing();
                 shown = top;
             }
+            names = new Dictionary<object, string>();
             foreach (Element element in Elements(shown))
             {
+                if (NameScope.GetNameScope(element) is NameScope scope)
+                {
+                    var map = (Dictionary<string, object>)typeof(NameScope).GetField("_names", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope);
+                    foreach (var pair in map)
+                        names.TryAdd(pair.Value, pair.Key);
+                }
                 if (element is VisualElement visual)
                     visual.IsPlatformEnabled = true;
                 if (element is SKCanvasView canvas && !painted.ContainsKey(canvas))
@@ -239,21 +246,9 @@ namespace SmartTool.Host
                 layout.ForceLayout();
             if (changed)
                 shown.SendAppearing();
-            names = new Dictionary<object, string>();
-            foreach (Element element in Elements(shown))
-            {
-                if (NameScope.GetNameScope(element) is NameScope scope)
-                {
-                    var map = (Dictionary<string, object>)typeof(NameScope).GetField("_names", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope);
-                    foreach (var pair in map)
-                        names.TryAdd(pair.Value, pair.Key);
-                }
-            }
         }
 
-        object Find(string name) => names.FirstOrDefault(pair => pair.Value == name && IsOnPage(pair.Key)).Key;
-
-        bool IsOnPage(object item) => !(item is Element element) || Elements(shown).Contains(element);
+        object Find(string name) => names.FirstOrDefault(pair => pair.Value == name).Key;
 
         /// <summary>Every element of the tree, in tree order, with gesture recognizers and list cells.</summary>
         static IEnumerable<Element> Elements(Element root)
