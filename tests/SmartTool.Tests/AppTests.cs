@@ -120,6 +120,20 @@ namespace SmartTool.Tests
             Assert.Contains("alert: Error: Enter valide tax slab.", Output);
         }
 
+        [Theory]
+        [InlineData("txtPriceExecGST", "txtPriceIncGST")]
+        [InlineData("txtGSTPercentage", "txtPriceExecGST")]
+        [InlineData("txtPriceIncGST", "txtPriceExecGST")]
+        public void GstPartialNumberClearsTheOtherBoxes(string box, string other)
+        {
+            App.Do("tap GST/Tax Calculator");
+            App.Do("type txtPriceExecGST 100");
+            App.Do("type " + box + " .");
+            App.Do("tap img12");
+            Assert.Equal("", App.Text(other));
+            Assert.DoesNotContain("error:", Output);
+        }
+
         [Fact]
         public void RateOpensTheStorePage()
         {

@@ -81,7 +81,7 @@ namespace SmartTool.AppPages
                 
             };
             canvas.DrawLine(new SKPoint { X = (float)_x, Y = (float)0 }, new SKPoint { X = (float)_x, Y = (float)_height }, redPaint);
-            canvas.DrawLine(new SKPoint { X = (float)_y, Y = (float)0 }, new SKPoint { X = (float)_y, Y = (float)_height }, redPaint);
+            canvas.DrawLine(new SKPoint { X = (float)_y, Y = (float)0 }, new SKPoint { X = (float)_y, Y = (float)_height }, bluePaint);
         }
 
         void TapGestureRecognizer_Tapped(object sender, EventArgs e)

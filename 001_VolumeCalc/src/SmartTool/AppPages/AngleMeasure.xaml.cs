@@ -79,7 +79,14 @@ namespace SmartTool.AppPages
 
         protected override void OnDisappearing()
         {
-            Accelerometer.Stop();
+            try
+            {
+                Accelerometer.Stop();
+            }
+            catch (FeatureNotSupportedException)
+            {
+                // Feature not supported on device
+            }
             // Stop and unsubscribe so readings no longer touch this page's views.
             Accelerometer.ReadingChanged -= Accelerometer_ReadingChanged;
             base.OnDisappearing();

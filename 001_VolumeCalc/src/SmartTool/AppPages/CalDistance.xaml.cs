@@ -49,44 +49,39 @@ namespace SmartTool.AppPages
             var data = e.Reading;
 
             double tempHeight = sldValue.Value;
-            // On iOS, Angle is never updated here, so the distance below keeps using its last
-            // value, which starts at 0.
-            if (!Device.RuntimePlatform.Equals("iOS"))
+            // The readings are in g, so 1 g maps to 90; X and Y are clamped here but not used
+            // below.
+            double angleX = 90 * data.Acceleration.X;
+            double angleY = 90 * data.Acceleration.Y;
+            double angle = 90 * data.Acceleration.Z;
+            if (angleX > 90)
             {
-                // The readings are in g, so 1 g maps to 90; X and Y are clamped here but not used
-                // below.
-                double angleX = 90 * data.Acceleration.X;
-                double angleY = 90 * data.Acceleration.Y;
-                double angle = 90 * data.Acceleration.Z;
-                if (angleX > 90)
-                {
-                    angleX = 90;
-                }
-                if (angleY > 90)
-                {
-                    angleY = 90;
-                }
-                if (angleX < -90)
-                {
-                    angleX = -90;
-                }
-                if (angleY < -90)
-                {
-                    angleY = -90;
-                }
-                if (angle > 90)
-                {
-                    angle = 90;
-                }
-                if (angle < 0)
-                {
-                    angle = 0;
-                }
-                // Lying flat (Z = 1 g) gives 0° and 0 m; held upright (Z = 0) gives 90°. Example:
-                // Z = 0.5 gives 45°.
-                Angle = 90 - angle;
-                lblAngle.Text = "Z= " + Angle.ToString("0.##");
+                angleX = 90;
             }
+            if (angleY > 90)
+            {
+                angleY = 90;
+            }
+            if (angleX < -90)
+            {
+                angleX = -90;
+            }
+            if (angleY < -90)
+            {
+                angleY = -90;
+            }
+            if (angle > 90)
+            {
+                angle = 90;
+            }
+            if (angle < 0)
+            {
+                angle = 0;
+            }
+            // Lying flat (Z = 1 g) gives 0° and 0 m; held upright (Z = 0) gives 90°. Example:
+            // Z = 0.5 gives 45°.
+            Angle = 90 - angle;
+            lblAngle.Text = "Z= " + Angle.ToString("0.##");
 
             // Angle stays within 0..90, so tan never goes negative, but it grows without bound
             // near 90. Example: height 1.4 m at 45° gives 1.4 m, and at 80° gives about 7.94 m.
@@ -119,7 +114,14 @@ namespace SmartTool.AppPages
 
         protected override void OnDisappearing()
         {
-            Xamarin.Essentials.Accelerometer.Stop();
+            try
+            {
+                Xamarin.Essentials.Accelerometer.Stop();
+            }
+            catch (FeatureNotSupportedException)
+            {
+                // Feature not supported on device
+            }
             // Without this, every appearance would add another handler.
             Xamarin.Essentials.Accelerometer.ReadingChanged -= Accelerometer_ReadingChanged;
             base.OnDisappearing();

@@ -62,8 +62,8 @@ namespace SmartTool.AppPages
             double phi = Math.Atan(data.Acceleration.X / Math.Sqrt(Math.Pow(data.Acceleration.Y, 2) + Math.Pow(data.Acceleration.Z, 2)));
             double psi = Math.Atan(Math.Sqrt(Math.Pow(data.Acceleration.X, 2) + Math.Pow(data.Acceleration.Z, 2)) / data.Acceleration.Z);
             // phi is in radians and lies within ±π/2, while RotateTo takes degrees; this factor
-            // converts it, so phi = 0.1 gives a turn of about 5.81.
-            double rotate = 58.064516129032256 * phi;
+            // converts it, so phi = 0.1 gives a turn of about 5.73.
+            double rotate = (180 / Math.PI) * phi;
             lblAngleX.Text = data.Acceleration.X.ToString();
             lblAngleY.Text = data.Acceleration.Y.ToString();
             lblAngleZ.Text = data.Acceleration.Z.ToString();
@@ -92,7 +92,14 @@ namespace SmartTool.AppPages
         }
         protected override void OnDisappearing()
         {
-            Accelerometer.Stop();
+            try
+            {
+                Accelerometer.Stop();
+            }
+            catch (FeatureNotSupportedException)
+            {
+                // Feature not supported on device
+            }
             Accelerometer.ReadingChanged -= Accelerometer_ReadingChanged;
             base.OnDisappearing();
         }

@@ -50,8 +50,8 @@ namespace SmartTool.Bubble
         {
             try
             {
-                Accelerometer.Stop();
                 Accelerometer.ReadingChanged -= Accelerometer_ReadingChanged;
+                Accelerometer.Stop();
             }
             catch
             {

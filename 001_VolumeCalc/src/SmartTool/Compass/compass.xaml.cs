@@ -35,10 +35,10 @@ namespace SmartTool.Compass
         {
             try
             {
+                Xamarin.Essentials.Compass.ReadingChanged -= Compass_ReadingChanged;
                 // Stopping can throw when the compass never started or is unsupported; the catch
                 // lets the page still leave.
                 Xamarin.Essentials.Compass.Stop();
-                Xamarin.Essentials.Compass.ReadingChanged -= Compass_ReadingChanged;
             }
             catch
             {

@@ -135,14 +135,13 @@ namespace SmartTool.GSTCal
             // flagged as focused recomputes, so the written values do not feed back into a loop.
             if (PriceExecGSTFocused)
             {
-                if (string.IsNullOrEmpty(txtPriceExecGST.Text.Trim()))
+                if (!double.TryParse(txtPriceExecGST.Text.Trim(), out double price))
                 {
                     txtGSTPercentage.Text = "";
                     txtPriceIncGST.Text = "";
                 }
                 else
                 {
-                    double price = double.Parse(txtPriceExecGST.Text.Trim());
                     double GSTPercentage = ((price * tax) / 100);
                     // "{0:N}" adds group separators under cultures that use them (1234.5 gives
                     // "1,234.50"), and double.Parse reads them back in the same culture.
@@ -159,14 +158,13 @@ namespace SmartTool.GSTCal
         {
             if (GSTPercentageFocused)
             {
-                if (string.IsNullOrEmpty(txtGSTPercentage.Text.Trim()))
+                if (!double.TryParse(txtGSTPercentage.Text.Trim(), out double GSTPercentageValue))
                 {
                     txtPriceExecGST.Text = "";
                     txtPriceIncGST.Text = "";
                 }
                 else
                 {
-                    double GSTPercentageValue = double.Parse(txtGSTPercentage.Text.Trim());
                     // Inverts tax = price * rate / 100: at 12%, a tax of 60 gives a net price of
                     // 500. A custom slab of 0 gives tax 0 here, so the division yields infinity or
                     // NaN.
@@ -184,7 +182,7 @@ namespace SmartTool.GSTCal
         {
             if (PriceIncGSTFocused)
             {
-                if (string.IsNullOrEmpty(txtPriceIncGST.Text.Trim()))
+                if (!double.TryParse(txtPriceIncGST.Text.Trim(), out double priceIncGSTValue))
                 {
                     txtGSTPercentage.Text = "";
                     txtPriceExecGST.Text = "";
@@ -192,7 +190,6 @@ namespace SmartTool.GSTCal
                 else
                 {
 
-                    double priceIncGSTValue = double.Parse(txtPriceIncGST.Text.Trim());
                     // Backs the tax out of a price that already holds it: at 18%, 118 gives 118 *
                     // 18 / 118 = 18 tax and 100 net.
                     double taxvalue = priceIncGSTValue * tax / (100 + tax);
@@ -243,14 +240,13 @@ namespace SmartTool.GSTCal
             PriceExecGSTFocused = false;
 
             // Entry.Text can be null, so null is tested before Trim.
-            if (txtPriceExecGST.Text == null || string.IsNullOrEmpty(txtPriceExecGST.Text.Trim()))
+            if (txtPriceExecGST.Text == null || !double.TryParse(txtPriceExecGST.Text.Trim(), out double price))
             {
                 txtGSTPercentage.Text = "";
                 txtPriceIncGST.Text = "";
             }
             else
             {
-                double price = double.Parse(txtPriceExecGST.Text.Trim());
                 double GSTPercentage = ((price * tax) / 100);
                 txtGSTPercentage.Text = string.Format("{0:N}", GSTPercentage);
 
@@ -293,7 +289,7 @@ namespace SmartTool.GSTCal
             lblGSTInidaCentreVal.Text = "";
             lblGSTInidaStateVal.Text = "";
 
-            if (string.IsNullOrEmpty(txtGSTPercentage.Text.Trim()))
+            if (!double.TryParse(txtGSTPercentage.Text.Trim(), out double val))
             {
                 lblGSTInidaPercentageVal.Text = "";
                 lblGSTInidaCentreVal.Text = "";
@@ -303,7 +299,6 @@ namespace SmartTool.GSTCal
             {
                 // This reads back the tax box that was just written with "{0:N}", so the central
                 // and state halves come from the rounded two-decimal figure.
-                double val = double.Parse(txtGSTPercentage.Text.Trim());
 
                 lblGSTInidaPercentageVal.Text = string.Format(" {0:N} ", (val));
                 lblGSTInidaCentreVal.Text = string.Format(" {0:N} ", (val/2));

@@ -69,7 +69,7 @@ namespace SmartTool.Volume
 //Truncated cone
         private async void CardCtlConeTruncated_ClickEvent(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new VolumeCalc.AppPages.ConeTruncated { Title = "Cone", BackgroundColor = Color.White });
+            await Navigation.PushAsync(new VolumeCalc.AppPages.ConeTruncated { Title = "Truncated cone", BackgroundColor = Color.White });
         }
 
 //Cube - exact same x,y,z
