@@ -10,7 +10,7 @@ namespace SmartTool.AgeCal
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Age : ContentPage
     {
-        private bool isTImeIncluded = false;
+        private bool isTimeIncluded = false;
 
         /// <summary>
         /// Carries the dates and the time flag from DataValidation to Calculate.
@@ -51,7 +51,7 @@ namespace SmartTool.AgeCal
         // Show/Hide time input
         private void btnIncludeTime_Toggled(object sender, ToggledEventArgs e)
         {
-            isTImeIncluded = e.Value;
+            isTimeIncluded = e.Value;
             ShowHideTime();
         }
 
@@ -79,7 +79,7 @@ namespace SmartTool.AgeCal
 
         private void ShowHideTime()
         {
-            if (isTImeIncluded == true)
+            if (isTimeIncluded == true)
             {
                 timePickerE.IsVisible = true;
                 timePickerEimg.IsVisible = true;
@@ -123,7 +123,7 @@ namespace SmartTool.AgeCal
             DateTime ED;
             // The picked times are used only while the switch is on. A time chosen while it is
             // hidden is ignored.
-            if (isTImeIncluded)
+            if (isTimeIncluded)
             {
                 SD = new DateTime(datePicker.Date.Year, datePicker.Date.Month, datePicker.Date.Day, timePicker.Time.Hours, timePicker.Time.Minutes, timePicker.Time.Seconds);
                 ED = new DateTime(datePickerE.Date.Year, datePickerE.Date.Month, datePickerE.Date.Day, timePickerE.Time.Hours, timePickerE.Time.Minutes, timePickerE.Time.Seconds);
@@ -156,7 +156,7 @@ namespace SmartTool.AgeCal
 
             data.StartDate = SD;
             data.EndDate = ED;
-            data.isTimeIncluded = isTImeIncluded;
+            data.isTimeIncluded = isTimeIncluded;
             data.Age = Years;
 
             return flg;

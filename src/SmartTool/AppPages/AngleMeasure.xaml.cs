@@ -37,10 +37,10 @@ namespace SmartTool.AppPages
 
             // Tilt of the X axis in radians, within ±π/2. When Y and Z are both zero, Atan of the
             // infinite ratio gives ±π/2.
-            var angley = Math.Atan((data.Acceleration.X) / (Math.Sqrt(Math.Pow(data.Acceleration.Y, 2) + Math.Pow(data.Acceleration.Z, 2))));
+            var angleX = Math.Atan((data.Acceleration.X) / (Math.Sqrt(Math.Pow(data.Acceleration.Y, 2) + Math.Pow(data.Acceleration.Z, 2))));
 
 
-            var measurementAngle = (180 / Math.PI * angley);
+            var measurementAngle = (180 / Math.PI * angleX);
 
             // Shows the complement of the rounded tilt, so 30 or -30 degrees displays "60°".
             lblAngle.Text = string.Format("{0}°", 90 - Math.Abs(Convert.ToInt32(measurementAngle)));

@@ -74,12 +74,12 @@ namespace SmartTool.AppPages
 
             // Arc rectangle is centred on the pivot, radius 100.
             SKRect r = new SKRect(-100, height - 100, 100, height + 100);
-            float startX = 270;
-            float extandY = 90;
+            float startAngle = 270;
+            float sweepAngle = 90;
 
             using (SKPath path = new SKPath())
             {
-                path.AddArc(r, startX, extandY);
+                path.AddArc(r, startAngle, sweepAngle);
                 canvas.DrawPath(path, paintArc);
             }
 
@@ -87,7 +87,7 @@ namespace SmartTool.AppPages
 
             canvas.Restore();
             // Either redraw refreshes the label, since it reads both sliders.
-            SHowANgle();
+            ShowAngle();
         }
 
         private void canvasView2_PaintSurface(object sender, SKPaintSurfaceEventArgs e)
@@ -120,21 +120,21 @@ namespace SmartTool.AppPages
 
             SKRect r = new SKRect(-100, - 100, 100, 100);
 
-            float startX = 180;
-            float extandY = 270;
+            float startAngle = 180;
+            float sweepAngle = 270;
             using (SKPath path = new SKPath())
             {
-                path.AddArc(r, startX, extandY);
+                path.AddArc(r, startAngle, sweepAngle);
                 canvas.DrawPath(path, paintArc);
             }
 
 
 
             canvas.Restore();
-            SHowANgle();
+            ShowAngle();
         }
 
-        private void SHowANgle()
+        private void ShowAngle()
         {
             
                 // Both guides lean right from the shared pivot, so the angle between them is 180

@@ -27,7 +27,7 @@ namespace SmartTool.Compass
             Xamarin.Essentials.Compass.ReadingChanged += Compass_ReadingChanged;
             // This toggles, so it starts the compass only if it is not already monitoring from an
             // earlier appearance.
-            ToggleAccelerometer();
+            ToggleCompass();
             base.OnAppearing();
         }
 
@@ -61,7 +61,7 @@ namespace SmartTool.Compass
             await imgBack.RotateTo(-headingMagneticNorth);
         }
 
-        public void ToggleAccelerometer()
+        public void ToggleCompass()
         {
             try
             {           

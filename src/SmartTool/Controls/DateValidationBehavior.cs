@@ -14,7 +14,7 @@ namespace SmartTool.Controls
         /// Accepts two-digit day and month and a year from 1900 to 2099. Impossible days such as
         /// 31/02/2020 still match, so checkDateValidity runs after it.
         /// </summary>
-        const string emailRegex = @"^(0[1-9]|[12][0-9]|3[01])[-|\/](0[1-9]|1[012])[-|\/](19|20)\d\d$";
+        const string dateRegex = @"^(0[1-9]|[12][0-9]|3[01])[-|\/](0[1-9]|1[012])[-|\/](19|20)\d\d$";
         bool isValid;
         DatePicker dtCtl;
         public bool IsValid => isValid;
@@ -75,7 +75,7 @@ namespace SmartTool.Controls
         void HandleTextChanged(object sender, TextChangedEventArgs e)
         {
             // The 250 ms timeout makes a slow match throw instead of blocking input.
-            isValid = Regex.IsMatch(e.NewTextValue, emailRegex, RegexOptions.IgnoreCase, TimeSpan.FromMilliseconds(250));
+            isValid = Regex.IsMatch(e.NewTextValue, dateRegex, RegexOptions.IgnoreCase, TimeSpan.FromMilliseconds(250));
             if (isValid)
             {
                 isValid = checkDateValidity(e.NewTextValue);

@@ -21,20 +21,20 @@ namespace VolumeCalc.AppPages
             {
                 string R = txtLength.Text.Trim();
                 // txtHeight holds the angle θ.
-                string h = txtHeight.Text.Trim();
+                string strTheta = txtHeight.Text.Trim();
 
                 if (string.IsNullOrEmpty(R))
                 {
                     overlayMessage.ShowMessage("Enter radius(R).", false, true);
                     return;
                 }
-                if (string.IsNullOrEmpty(h))
+                if (string.IsNullOrEmpty(strTheta))
                 {
                     overlayMessage.ShowMessage("Enter height(h).", false, true);
                     return;
                 }
 
-                double radius, height;
+                double radius, theta;
                 try
                 {
                     // Parse uses the current culture, so the decimal separator follows the device
@@ -48,7 +48,7 @@ namespace VolumeCalc.AppPages
                 }
                 try
                 {
-                    height = double.Parse(h);
+                    theta = double.Parse(strTheta);
                 }
                 catch
                 {
@@ -60,13 +60,13 @@ namespace VolumeCalc.AppPages
                 {
                     // Volume is (2/3)·R³·θ with θ in radians; degrees are converted by π/180.
                     // Example: R = 3, θ = 90 gives 2·π·27·90/540 ≈ 28.27.
-                    V = 2 * System.Math.PI * System.Math.Pow(radius, 3) * height / (3 * 180);
+                    V = 2 * System.Math.PI * System.Math.Pow(radius, 3) * theta / (3 * 180);
                 }
                 else
                 {
                     // θ is already in radians here, so no conversion factor. Example: R = 3, θ =
                     // π/2 gives 2·27·1.5708/3 ≈ 28.27.
-                    V = 2 * System.Math.Pow(radius, 3) * height / 3;
+                    V = 2 * System.Math.Pow(radius, 3) * theta / 3;
                 }
 
                 lblResult.Text = V.ToString();

@@ -25,22 +25,22 @@ namespace VolumeCalc.Area
         /// </summary>
         private void btnCalc_Clicked(object sender, EventArgs e)
         {
-            double n1, n2, a, h;
-            string sn1, sn2;
+            double area, perimeter, a, h;
+            string strSide, strBase;
 
             try
             {
                 // txtBase holds the equal side (a) and txtHeight holds the base (b), whatever
                 // their names say.
-                sn1 = txtBase.Text.Trim();
-                sn2 = txtHeight.Text.Trim();
+                strSide = txtBase.Text.Trim();
+                strBase = txtHeight.Text.Trim();
 
-                if (string.IsNullOrEmpty(sn1))
+                if (string.IsNullOrEmpty(strSide))
                 {
                     overlayMessage.ShowMessage("Enter Side(a).", false, true);
                     return;
                 }
-                if (string.IsNullOrEmpty(sn2))
+                if (string.IsNullOrEmpty(strBase))
                 {
                     overlayMessage.ShowMessage("Enter Side(b).", false, true);
                     return;
@@ -50,7 +50,7 @@ namespace VolumeCalc.Area
                 {
                     // double.Parse follows the current culture, so the decimal separator depends
                     // on the device locale.
-                    a = double.Parse(sn1);
+                    a = double.Parse(strSide);
                 }
                 catch
                 {
@@ -59,7 +59,7 @@ namespace VolumeCalc.Area
                 }
                 try
                 {
-                    h = double.Parse(sn2);
+                    h = double.Parse(strBase);
                 }
                 catch
                 {
@@ -69,11 +69,11 @@ namespace VolumeCalc.Area
                 // sqrt(4a² − h²) is twice the altitude to the base. If h ≥ 2a it is NaN or 0, and
                 // no exception is raised. For example, with a=5 and h=6 this gives 8, so the area
                 // is 12.
-                n1 = (h * Math.Sqrt(4 * a * a - h * h)) / 4;
-                n2 = (2 * a) + h;
+                area = (h * Math.Sqrt(4 * a * a - h * h)) / 4;
+                perimeter = (2 * a) + h;
                 double t = 2 * a;
-                lblArea.Text = n1.ToString("0.###");
-                lblPrem.Text = n2.ToString("0.###");
+                lblArea.Text = area.ToString("0.###");
+                lblPrem.Text = perimeter.ToString("0.###");
                 // This is the altitude to an equal side, area·2/a. With a=5 and h=6 it is 4.8.
                 double v = h * Math.Sqrt(4 * a * a - h * h) / t;
                 lblAlt.Text = v.ToString("0.###");
