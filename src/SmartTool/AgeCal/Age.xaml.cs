@@ -241,16 +241,14 @@ namespace SmartTool.AgeCal
             entryStartDate.Text = convertDateToString(e.NewDate);
         }
 
-        private void Calculate(DateTime SDate, DateTime EDate, bool isTimeIncluded)
+        private void Calculate(DateTime startDate, DateTime endDate, bool isTimeIncluded)
         {
-            DateTime StartDate = SDate;
-            DateTime endDate = EDate;
             // The totals come from the full span, while the Age fields split the same span into
             // years, months and remainder.
-            TimeSpan ts = endDate.Subtract(StartDate);
+            TimeSpan ts = endDate.Subtract(startDate);
 
-            int years = endDate.Year - StartDate.Year;
-            if (StartDate > endDate.AddYears(-years))
+            int years = endDate.Year - startDate.Year;
+            if (startDate > endDate.AddYears(-years))
             {
                 years--;
             }
@@ -262,7 +260,7 @@ namespace SmartTool.AgeCal
             this.lblMin.Text = string.Format("{0} ", ts.TotalMinutes);
             this.lblsec.Text = string.Format("{0} ", ts.TotalSeconds);
 
-            int months = GetMonths(StartDate, endDate, years);
+            int months = GetMonths(startDate, endDate, years);
             this.lblAgeMonth.Text = months.ToString();
             // Only values above 1 take the plural, so 0 shows "Month".
             if (months > 1)
@@ -276,7 +274,7 @@ namespace SmartTool.AgeCal
 
             // The remainder after whole years and months. For example, 15/02/2024 to 10/03/2024 is
             // 24 days, because February 2024 has 29 days.
-            TimeSpan d = endDate - StartDate.AddYears(years).AddMonths(months);
+            TimeSpan d = endDate - startDate.AddYears(years).AddMonths(months);
             lblAgeYear.Text = years.ToString();
             if (years > 1)
             {

@@ -1,4 +1,3 @@
-using String = System.String;
 using System;
 
 namespace SmartTool.AgeCal

@@ -59,8 +59,8 @@ namespace SmartTool.AppPages
             // Clearing to transparent removes the earlier lines and lets the camera view beneath
             // the canvas show through.
             canvas.Clear(SKColors.Transparent);
-            float _height = (float)canvasView.CanvasSize.Height;
-            float _width = (float)canvasView.CanvasSize.Width;
+            float _height = canvasView.CanvasSize.Height;
+            float _width = canvasView.CanvasSize.Width;
             // Each slider runs 0 to 100 and is read as a percentage of the canvas width in pixels.
             // For example, a width of 1080 with a value of 25 puts the line at x = 270.
             double _x = (_width / 100d) * sldTop.Value;
@@ -69,19 +69,19 @@ namespace SmartTool.AppPages
             {
                 Style = SKPaintStyle.Stroke,
                 Color = SKColors.Red,
-                StrokeWidth = (float)10,
+                StrokeWidth = 10,
                 IsAntialias = true
             };
             SKPaint bluePaint = new SKPaint
             {
                 Style = SKPaintStyle.Stroke,
                 Color = SKColors.DeepSkyBlue,
-                StrokeWidth = (float)10,
+                StrokeWidth = 10,
                 IsAntialias = true
                 
             };
-            canvas.DrawLine(new SKPoint { X = (float)_x, Y = (float)0 }, new SKPoint { X = (float)_x, Y = (float)_height }, redPaint);
-            canvas.DrawLine(new SKPoint { X = (float)_y, Y = (float)0 }, new SKPoint { X = (float)_y, Y = (float)_height }, bluePaint);
+            canvas.DrawLine(new SKPoint { X = (float)_x, Y = 0 }, new SKPoint { X = (float)_x, Y = _height }, redPaint);
+            canvas.DrawLine(new SKPoint { X = (float)_y, Y = 0 }, new SKPoint { X = (float)_y, Y = _height }, bluePaint);
         }
 
         void TapGestureRecognizer_Tapped(object sender, EventArgs e)

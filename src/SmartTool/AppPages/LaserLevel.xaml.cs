@@ -123,25 +123,25 @@ namespace SmartTool.AppPages
 
             skCanvas.DrawLine(new SKPoint
             {
-                X = (float)width / 2,
+                X = width / 2,
                 Y = 0,
             }, new SKPoint
             {
-                X = (float)width / 2,
-                Y = (float)height,
+                X = width / 2,
+                Y = height,
             }, lineOffBackgroundColor);
 
 
             SKPoint lineStartOff = new SKPoint
             {
                 X = 0,
-                Y = (float)height / 2,
+                Y = height / 2,
             };
 
             skCanvas.DrawLine(lineStartOff, new SKPoint
             {
-                X = (float)width,
-                Y = (float)height / 2,
+                X = width,
+                Y = height / 2,
             }, lineOffBackgroundColor);
         }
     }

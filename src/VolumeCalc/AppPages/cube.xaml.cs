@@ -54,7 +54,7 @@ namespace VolumeCalc.AppPages
                     return;
                 }
 
-                // start exercise
+                // volume
                 double dResult = dLength * dWidth * dHeight;
                 // Format "0.###" keeps at most three decimals and drops trailing zeros, so 1234.6
                 // shows as "1234.6" and 0.125 shows as "0.125".

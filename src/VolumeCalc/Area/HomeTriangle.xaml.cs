@@ -1,12 +1,11 @@
-#pragma warning disable 105
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 using SmartTool.Controls;
 namespace VolumeCalc.Area {
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class HomeTriangle : global::Xamarin.Forms.ContentPage {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class HomeTriangle : ContentPage {
         
         /// <summary>
         /// Code-behind for the triangle menu page; each card's ClickEvent in the XAML is wired by
